@@ -1,0 +1,62 @@
+using UnityEngine;
+
+internal static partial class ButtonStyleFactory
+{
+    public static void BuildTexture()
+    {
+        // Later calls only rebuild the texture and ListItemStyle, so the other styles keep their
+        // original font sizes until restart.
+        if (IsInitialized)
+        {
+            BackgroundTexture = new Texture2D(5, 5);
+            for (int y = 0; y < BackgroundTexture.height; y++)
+            {
+                for (int x = 0; x < BackgroundTexture.width; x++)
+                {
+                    BackgroundTexture.SetPixel(x, y, BorderColor);
+                }
+            }
+            // SetPixel changes show only after Apply uploads them.
+            BackgroundTexture.Apply();
+
+            // ListItemStyle is rebuilt so its background points at the new texture in the current
+            // BorderColor.
+            ListItemStyle = new GUIStyle();
+            ListItemStyle.normal.background = BackgroundTexture;
+            return;
+        }
+
+        // Set first, so every later call takes the rebuild branch.
+        IsInitialized = true;
+        BackgroundTexture = new Texture2D(5, 5);
+        for (int h = 0; h < BackgroundTexture.height; h++)
+        {
+            for (int i = 0; i < BackgroundTexture.width; i++)
+            {
+                BackgroundTexture.SetPixel(i, h, BorderColor);
+            }
+        }
+        BackgroundTexture.Apply();
+
+        // GUI.skin is read here, so the first call must run inside OnGUI.
+        TitleStyle = new GUIStyle(GUI.skin.label) { fontSize = ItemSpacing };
+        ErrorStyle = new GUIStyle(GUI.skin.label) { fontSize = Indent };
+        HintStyle = new GUIStyle(GUI.skin.label) { fontSize = BorderWidth };
+        ButtonStyle = new GUIStyle(GUI.skin.label) { fontSize = ItemSpacing, fontStyle = FontStyle.Bold };
+        FooterStyle = new GUIStyle(GUI.skin.label) { fontSize = BorderWidth, fontStyle = FontStyle.Bold };
+        TextFieldStyle = new GUIStyle(GUI.skin.label) { fontSize = ItemSpacing, fontStyle = FontStyle.Italic };
+        BoxStyle = new GUIStyle(GUI.skin.label) { fontSize = ItemSpacing, fontStyle = FontStyle.BoldAndItalic };
+        DropdownStyle = new GUIStyle(GUI.skin.button) { fontSize = ItemSpacing, richText = true };
+        SelectionStyle = new GUIStyle(GUI.skin.button) { fontSize = ItemSpacing, fontStyle = FontStyle.Bold };
+        DropdownStyle.richText = true;
+        TooltipStyle = new GUIStyle(GUI.skin.button) { fontSize = Margin, richText = true };
+        ItemStyle = new GUIStyle(GUI.skin.button) { fontSize = Margin, fontStyle = FontStyle.Bold, richText = true };
+        LabelStyle = new GUIStyle(GUI.skin.button) { fontSize = BorderWidth };
+        BoxStyle2 = new GUIStyle(GUI.skin.button) { fontSize = BorderWidth, fontStyle = FontStyle.Bold };
+
+        ListItemStyle = new GUIStyle();
+        ListItemStyle.normal.background = BackgroundTexture;
+
+        HeaderStyle = new GUIStyle(GUI.skin.toggle) { fontSize = ItemSpacing };
+    }
+}

@@ -1,0 +1,27 @@
+using Sons.Weapon;
+using UnityEngine;
+
+public partial class CheatMenu : MonoBehaviour
+{
+    public static bool CheckIntegrity()
+    {
+        return CheckState();
+    }
+
+    private void ApplyFreeCamera()
+    {
+        // Stored before the null check, so the flag follows the setting even when no console
+        // exists.
+        isTargetAligned = EnableMaxSpeed;
+
+        if (ConsoleHandle == null)
+            return;
+
+        ConsoleHandle._freecamera(isTargetAligned ? StringResolver.ResolveEntryOne() : StringResolver.GetSecondaryKey2());
+        // The same flag picks the logged wording, so it matches the console argument.
+        AwesomeMenuPlugin.LogMessage(StringResolver.GetPrimaryValue2() + (isTargetAligned ? StringResolver.ResolveSecondary6() : StringResolver.ComposeFirstKey2()) + StringResolver.ResolvePrimary13());
+    }
+
+    public static bool FilterChainsawUse(ChainsawWeaponController __instance)
+        => ShouldDrainPower(__instance);
+}

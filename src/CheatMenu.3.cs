@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Globalization;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
+using Sons.Ai.Vail;
+using Sons.Gui;
+using Sons.Multiplayer;
+using Sons.Multiplayer.Gui;
+using UnityEngine;
+
+public partial class CheatMenu : MonoBehaviour
+{
+	private void ApplyPlayerLimit()
+	{
+		CoopLobby coopLobby = CoopLobbyManager.GetActiveInstance();
+		// Without an active lobby this returns before validation, so nothing is logged.
+		if (coopLobby is null)
+		{
+			return;
+		}
+		// Accepted range is -2 through 36 inclusive; anything else is logged and leaves the limit,
+		// labels and lobby unchanged.
+		if (weaponSlot < -2 || weaponSlot > 36)
+		{
+			AwesomeMenuPlugin.LogMessage(StringResolver.ResolveFirst18());
+			return;
+		}
+		buildCount = weaponSlot;
+		fpsFormat = buildCount.ToString(CultureInfo.InvariantCulture);
+		entryLabel = fpsFormat;
+		coopLobby.SetMemberLimit(buildCount);
+		// On-screen player lists are updated only while the pause menu is open.
+		if (PauseMenu.IsActive)
+		{
+			Il2CppArrayBase<ActivePlayerList> il2CppArrayBase = UnityEngine.Object.FindObjectsOfType<ActivePlayerList>();
+			if (!(il2CppArrayBase is null))
+			{
+				IEnumerator<ActivePlayerList> enumerator = il2CppArrayBase.GetEnumerator();
+				try
+				{
+					while (enumerator.MoveNext())
+					{
+						ActivePlayerList activePlayerList = enumerator.Current;
+						if (activePlayerList != null)
+						{
+							activePlayerList.SetPlayerLimit(buildCount, true);
+						}
+					}
+				}
+				finally
+				{
+					// Disposal runs even if SetPlayerLimit throws.
+					if (enumerator != null)
+					{
+						ResourceWorker.DisposeItem(enumerator);
+					}
+				}
+			}
+		}
+		AwesomeMenuPlugin.LogMessage($"{StringResolver.BuildFirstKey13()}{buildCount}{StringResolver.ResolvePrimary13()}");
+	}
+
+	public static bool IsVailActorReady(VailActor __instance)
+	{
+		VailActor vailActor = __instance;
+		return CheckActor(vailActor);
+	}
+}

@@ -1,0 +1,35 @@
+using System.Globalization;
+using UnityEngine;
+
+public partial class CheatMenu : MonoBehaviour
+{
+    private void RefreshSpeed()
+    {
+        // Read once so every field below holds the same speed value.
+        storageLimit = Sons.Environment.TimeOfDayHolder.GetBaseSpeedMultiplier();
+        targetHealth = storageLimit;
+        barValue = storageLimit;
+        // Invariant culture keeps the decimal separator a dot whatever the system locale.
+        speedFormat = storageLimit.ToString(StringResolver.ComputeFirstKey4(), CultureInfo.InvariantCulture);
+        notice = speedFormat;
+        isFiltering = true;
+    }
+
+    public static void ApplyToPlasmaLighters(float x, float y, float z, float radius, float force)
+    {
+        Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppArrayBase<Sons.Item.PlasmaLighterController> plasma;
+
+        plasma = UnityEngine.Object.FindObjectsOfType<Sons.Item.PlasmaLighterController>(); //Get plasmalighters fro the scene
+
+        // Nothing to apply when the scene has no lighters.
+        if (plasma == null || plasma.Length <= 0)
+        {
+            return;
+        }
+
+        foreach (Sons.Item.PlasmaLighterController plasmaLighterController in plasma) //Cycle through them
+        {
+            PlasmaFix(plasmaLighterController, x, y, z, radius, force); //fix plasma
+        }
+    }
+}

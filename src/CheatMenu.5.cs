@@ -1,0 +1,28 @@
+using System.Globalization;
+using UnityEngine;
+
+public partial class CheatMenu : MonoBehaviour
+{
+    private void RunChecks()
+    {
+        // Accepts whole numbers from -2 through 36, with surrounding spaces allowed and parsing
+        // independent of locale.
+        if (!int.TryParse(entryLabel, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, CultureInfo.InvariantCulture, out int result)
+            || result < -2
+            || result > 36)
+        {
+            AwesomeMenuPlugin.LogMessage(StringResolver.ResolveFirst18());
+            return;
+        }
+
+        fpsFormat = entryLabel;
+        weaponSlot = result;
+        // The limit is reapplied only when it differs from buildCount.
+        if (buildCount == weaponSlot)
+        {
+            return;
+        }
+
+        ApplyPlayerLimit();
+    }
+}

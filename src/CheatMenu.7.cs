@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public partial class CheatMenu : MonoBehaviour
+{
+    /// <summary>
+    /// Fails only with coordinates on, NPC ESP off, and item list or max speed on.
+    /// </summary>
+    public static bool RunStateMachine()
+    {
+        if (!ShowCoordinates)
+            return true;
+
+        if (EnableNpcEsp)
+            return true;
+
+        if (ShowItemList)
+            return false;
+
+        return !EnableMaxSpeed;
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using UnityEngine;
+
+[EditorBrowsable(EditorBrowsableState.Never)]
+public class VectorCache
+{
+    public static Dictionary<Vector3, float> FloatByPosition;
+
+    public static float FindValueNear(Vector3 position)
+    {
+        // An empty table gives -1, the same as no match.
+        if (FloatByPosition.Count <= 0)
+            return -1.0f;
+
+        float maxX = position.x + .01f;
+        float minX = position.x - .01f;
+        float maxY = position.y + .01f;
+        float minY = position.y - .01f;
+        float maxZ = position.z + .01f;
+        float minZ = position.z - .01f;
+
+        foreach (KeyValuePair<Vector3, float> entry in FloatByPosition)
+        {
+            // Bounds are strict, so a key exactly 0.01 off on any axis misses; the first match in
+            // enumeration order wins, not the nearest.
+            if (entry.Key.x < maxX && entry.Key.x > minX
+                && entry.Key.y < maxY && entry.Key.y > minY
+                && entry.Key.z < maxZ && entry.Key.z > minZ)
+            {
+                return entry.Value;
+            }
+        }
+        return -1.0f;
+    }
+}
