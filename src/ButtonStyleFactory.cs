@@ -4,7 +4,7 @@ using UnityEngine;
 /// Shared menu look-and-feel kept in static fields, so every draw call reads the same values. The
 /// style slots stay null until the menu sets itself up.
 /// </summary>
-internal static class ButtonStyleFactory
+internal static partial class ButtonStyleFactory
 {
     public static float PanelWidth;
     public static float PanelHeight;

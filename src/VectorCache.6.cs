@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using UnityEngine;
 
-[EditorBrowsable(EditorBrowsableState.Never)]
-public class VectorCache
+public partial class VectorCache
 {
-    public static Dictionary<Vector3, float> FloatByPosition;
-
     public static float FindValueNear(Vector3 position)
     {
         // An empty table gives -1, the same as no match.

@@ -1,7 +1,6 @@
 using System;
 
-[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-public class VectorCache
+public partial class VectorCache
 {
     public static string TextAfterLastSeparator(string A_0)
     {

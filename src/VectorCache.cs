@@ -4,11 +4,11 @@ using System.ComponentModel;
 using UnityEngine;
 
 [EditorBrowsable(EditorBrowsableState.Never)]
-public class VectorCache
+public partial class VectorCache
 {
-	public static Dictionary<Vector3, float> FloatByPosition;
+	public static Dictionary<Vector3, float> FloatByPosition = new Dictionary<Vector3, float>();
 
-	public static Dictionary<Vector3, Tuple<float, float, float, float, float>> TupleByPosition;
+	public static Dictionary<Vector3, Tuple<float, float, float, float, float>> TupleByPosition = new Dictionary<Vector3, Tuple<float, float, float, float, float>>();
 
 	public static bool IsPointNearby(Vector3 position)
 	{
