@@ -1,0 +1,244 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using Construction;
+using Sons.Ai.Vail;
+using Sons.Atmosphere;
+using Sons.Item;
+using Sons.Weapon;
+using TheForest;
+using UnityEngine;
+using Path = Il2CppSystem.IO.Path;
+
+public class ItemEntry
+{
+    public string LanguageCode;
+}
+
+public partial class CheatMenu : MonoBehaviour
+{
+    public static bool ShowCoordinates;
+    public static bool EnableNpcEsp;
+    public static bool ShowItemList;
+    // Free camera.
+    public static bool EnableMaxSpeed;
+    // The menu is open.
+    public static bool EnableBuildHints;
+    // The menu is open, as last applied; the pause menu stays shut meanwhile.
+    public static bool EnableAutoTalk;
+    // Lamps are recoloured when their switch is toggled.
+    public static bool EnableMarkerGlow;
+    public static bool FreezeEnemies;
+    public static bool InfiniteFuel;
+    public static int TargetKillCount;
+
+    // Lamp settings: colour, range and intensity.
+    public static float craftSpeed = 1f;
+    public static float maxSpeed = 1f;
+    public static float nightBrightness = 1f;
+    public static float lookupRange = 6f;
+    public static float dismantleSpeed = 1.5f;
+
+    public List<ItemEntry> ItemEntries = new List<ItemEntry>();
+    private DebugConsole ConsoleHandle;
+
+    // Plasma lighter radius: the typed text, the text last taken, the radius and the radius last applied.
+    private string profileName = string.Empty;
+    private string pickupName = string.Empty;
+    private float pickupRadius;
+    private float markerTitleScale;
+
+    // Player limit: the typed text, the text last taken, the number taken and the limit applied.
+    private string entryLabel = string.Empty;
+    private string fpsFormat = string.Empty;
+    private int weaponSlot;
+    private int buildCount;
+
+    // Time speed readout.
+    private float storageLimit;
+    private float targetHealth;
+    private float barValue;
+    private string speedFormat = string.Empty;
+    private string notice = string.Empty;
+    private bool isFiltering;
+
+    // Block damage baseline.
+    private float nameTagTimer;
+    private float dismantleTime;
+    private float TargetScale;
+    private bool isLocatorDrawn;
+
+    private bool isTargetAligned;
+    private string targetTag = string.Empty;
+    private int activeNodeCount;
+
+    public static void RecordPlayer(ulong steamId, string name)
+    {
+        if (playerNames == null)
+        {
+            playerNames = new Dictionary<ulong, string>();
+        }
+        playerNames[steamId] = name;
+    }
+
+    public static void RecolourSwitchLamps(ElectricDeviceSwitch __instance) => VectorCache.ApplySwitchVisuals(__instance);
+
+    public static void RestoreSwitchLamps(ElectricDeviceSwitch __instance) => VectorCache.ApplySwitchLighting(__instance);
+
+    private static bool CheckState() => !EnableAutoTalk;
+
+    private static bool CheckActor(VailActor actor) => !FreezeEnemies;
+
+    private static bool ShouldDrainPower(ChainsawWeaponController chainsaw) => !InfiniteFuel;
+
+    private void UpdateCaveLights()
+    {
+        ApplyToPlasmaLighters(craftSpeed, maxSpeed, nightBrightness, pickupRadius, dismantleSpeed);
+    }
+
+    private static void PlasmaFix(PlasmaLighterController lighter, float x, float y, float z, float radius, float force)
+    {
+        Light light = lighter._light;
+        if (light == null)
+        {
+            return;
+        }
+        light.color = new Color(x, y, z, 1f);
+        light.range = radius;
+        light.intensity = force;
+    }
+
+    private void Start()
+    {
+        // The same folder, prefix and extension as the files that ReleaseEntry deletes.
+        string prefix = Path.GetDirectoryName(Il2CppSystem.Reflection.Assembly.GetExecutingAssembly().Location).Replace('\\', '/') + StringResolver.ResolveFirst12();
+        string extension = StringResolver.BuildSecondaryKey15();
+        foreach (string file in Directory.GetFiles(System.IO.Path.GetDirectoryName(prefix)))
+        {
+            string filePath = file.Replace('\\', '/');
+            if (filePath.Length >= prefix.Length + extension.Length && filePath.StartsWith(prefix) && filePath.EndsWith(extension))
+            {
+                ItemEntries.Add(new ItemEntry { LanguageCode = filePath.Substring(prefix.Length, filePath.Length - prefix.Length - extension.Length) });
+            }
+        }
+    }
+
+    private void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Insert))
+        {
+            EnableBuildHints = !EnableBuildHints;
+        }
+        ApplyInputStates2();
+        if (ConsoleHandle == null)
+        {
+            ConsoleHandle = Object.FindObjectOfType<DebugConsole>();
+        }
+        if (EnableMaxSpeed != isTargetAligned)
+        {
+            ApplyFreeCamera();
+        }
+        if (!isLocatorDrawn)
+        {
+            TrackBlockDamage();
+        }
+        RunSyncLoop();
+    }
+
+    private static Rect Cell(int row, int column, int columns = 2)
+    {
+        float width = 2f * ButtonStyleFactory.PanelWidth / columns;
+        return new Rect(ButtonStyleFactory.Margin + column * width, ButtonStyleFactory.Margin + (row + 1) * ButtonStyleFactory.PanelHeight, width, ButtonStyleFactory.PanelHeight);
+    }
+
+    private static float Slider(int row, string label, float value, float max)
+    {
+        GUI.Label(Cell(row, 0), label, ButtonStyleFactory.TitleStyle);
+        return GUI.HorizontalSlider(Cell(row, 1), value, 0f, max);
+    }
+
+    private void OnGUI()
+    {
+        if (!ButtonStyleFactory.IsInitialized)
+        {
+            ButtonStyleFactory.BuildTexture();
+        }
+        if (!EnableBuildHints)
+        {
+            return;
+        }
+
+        int rows = 20 + (playerNames?.Count ?? 0) + ItemEntries.Count;
+        GUI.Box(new Rect(ButtonStyleFactory.Margin, ButtonStyleFactory.Margin, 2f * ButtonStyleFactory.PanelWidth, rows * ButtonStyleFactory.PanelHeight), StringResolver.ResolveMenuTitle(), ButtonStyleFactory.ListItemStyle);
+
+        ShowCoordinates = GUI.Toggle(Cell(0, 0), ShowCoordinates, StringResolver.ResolveCoordinatesLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableNpcEsp = GUI.Toggle(Cell(1, 0), EnableNpcEsp, StringResolver.ResolveNpcEspLabel(), ButtonStyleFactory.HeaderStyle);
+        ShowItemList = GUI.Toggle(Cell(2, 0), ShowItemList, StringResolver.ResolveItemListLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableMaxSpeed = GUI.Toggle(Cell(3, 0), EnableMaxSpeed, StringResolver.ResolveFreeCameraLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableBuildHints = GUI.Toggle(Cell(4, 0), EnableBuildHints, StringResolver.ResolveMenuOpenLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableAutoTalk = GUI.Toggle(Cell(5, 0), EnableAutoTalk, StringResolver.ResolveAutoTalkLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableMarkerGlow = GUI.Toggle(Cell(6, 0), EnableMarkerGlow, StringResolver.ResolveMarkerGlowLabel(), ButtonStyleFactory.HeaderStyle);
+        FreezeEnemies = GUI.Toggle(Cell(7, 0), FreezeEnemies, StringResolver.ResolveFreezeEnemiesLabel(), ButtonStyleFactory.HeaderStyle);
+        InfiniteFuel = GUI.Toggle(Cell(8, 0), InfiniteFuel, StringResolver.ResolveInfiniteFuelLabel(), ButtonStyleFactory.HeaderStyle);
+
+        craftSpeed = Slider(9, StringResolver.ResolveLampRedLabel(), craftSpeed, 1f);
+        maxSpeed = Slider(10, StringResolver.ResolveLampGreenLabel(), maxSpeed, 1f);
+        nightBrightness = Slider(11, StringResolver.ResolveLampBlueLabel(), nightBrightness, 1f);
+        lookupRange = Slider(12, StringResolver.ResolveLampRangeLabel(), lookupRange, 500f);
+        dismantleSpeed = Slider(13, StringResolver.ResolveLampIntensityLabel(), dismantleSpeed, 500f);
+
+        GUI.Label(Cell(14, 0), StringResolver.ResolveRadiusLabel(), ButtonStyleFactory.TitleStyle);
+        profileName = GUI.TextField(Cell(14, 1), profileName, ButtonStyleFactory.TextFieldStyle);
+
+        entryLabel = GUI.TextField(Cell(15, 0), entryLabel, ButtonStyleFactory.TextFieldStyle);
+        if (GUI.Button(Cell(15, 1), StringResolver.ResolvePlayerLimitLabel(), ButtonStyleFactory.SelectionStyle))
+        {
+            RunChecks();
+        }
+
+        string[] rainLabels = { StringResolver.ResolveLightRainLabel(), StringResolver.ResolveMediumRainLabel(), StringResolver.ResolveHeavyRainLabel() };
+        WeatherSystem.RainType[] rainTypes = { WeatherSystem.RainType.Light, WeatherSystem.RainType.Medium, WeatherSystem.RainType.Heavy };
+        for (int index = 0; index < rainTypes.Length; index++)
+        {
+            if (GUI.Button(Cell(16, index, rainTypes.Length), rainLabels[index], ButtonStyleFactory.SelectionStyle) && Object.FindObjectOfType<WeatherSystem>() is WeatherSystem weatherSystem)
+            {
+                ApplyRainStorm(weatherSystem, rainTypes[index]);
+            }
+        }
+
+        if (GUI.Button(Cell(17, 0), StringResolver.ResolveTimeSpeedLabel(), ButtonStyleFactory.SelectionStyle))
+        {
+            RefreshSpeed();
+        }
+        GUI.Label(Cell(17, 1), notice, ButtonStyleFactory.TitleStyle);
+
+        if (GUI.Button(Cell(18, 0), StringResolver.ResolveBlueprintCountLabel(), ButtonStyleFactory.SelectionStyle))
+        {
+            activeNodeCount = CollectActiveNodes()?.Count ?? 0;
+        }
+        GUI.Label(Cell(18, 1), activeNodeCount.ToString(CultureInfo.InvariantCulture), ButtonStyleFactory.TitleStyle);
+
+        int row = 19;
+        if (playerNames != null)
+        {
+            foreach (KeyValuePair<ulong, string> player in playerNames)
+            {
+                GUI.Label(Cell(row, 0), player.Value, ButtonStyleFactory.TitleStyle);
+                if (GUI.Button(Cell(row++, 1), StringResolver.ResolveKickLabel(), ButtonStyleFactory.SelectionStyle))
+                {
+                    KickPlayerWithNotice(player.Key, player.Value);
+                }
+            }
+        }
+
+        // Indexed, since ReleaseEntry removes from the list.
+        for (int index = 0; index < ItemEntries.Count; index++)
+        {
+            GUI.Label(Cell(row, 0), ItemEntries[index].LanguageCode, ButtonStyleFactory.TitleStyle);
+            if (GUI.Button(Cell(row++, 1), StringResolver.ResolveDeleteLabel(), ButtonStyleFactory.SelectionStyle))
+            {
+                ReleaseEntry(ItemEntries[index]);
+            }
+        }
+    }
+}
