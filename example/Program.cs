@@ -27,6 +27,7 @@ StandInLoop.Frame(click: At(StringResolver.ResolvePlayerLimitLabel()));
 StandInLoop.Frame(click: Beside(StringResolver.ResolveRadiusLabel()), typed: "12");
 StandInLoop.Frame(click: At(StringResolver.ResolveHeavyRainLabel()));
 StandInLoop.Frame(click: At(StringResolver.ResolveFreeCameraLabel()));
+StandInLoop.Frame(click: At(StringResolver.ResolveTimeSpeedLabel()));
 StandInLoop.Frame();
 
 lobby.AddMember(76561198000000001, "Ann");

@@ -67,7 +67,7 @@ public abstract class MenuTest
     protected static DrawnControl Beside(string text)
     {
         Rect rect = Drawn(text).Rect;
-        return GUI.Drawn.First(c => c.Rect.y == rect.y && c.Rect.x != rect.x && c.Kind != nameof(GUI.Box));
+        return GUI.Drawn.First(c => c.Rect.y == rect.y && c.Rect.x != rect.x);
     }
 
     protected static void Click(DrawnControl control, string typed = null) => StandInLoop.Frame(click: control.Rect.center, typed: typed);
