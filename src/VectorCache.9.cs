@@ -8,11 +8,7 @@ public partial class VectorCache
         {
             return ResourceWorker.HandOff(A_0);
         }
-        int index = A_0.LastIndexOf('/');
-        if (index < 0)
-        {
-            index = A_0.LastIndexOf('\\');
-        }
+        int index = A_0.LastIndexOfAny(new[] { '/', '\\' });
         if (index < 0)
         {
             return ResourceWorker.HandOff(A_0);

@@ -30,6 +30,7 @@ public class RuleTests
         Assert.Equal(none, VectorCache.ExtractBetween(null));
         Assert.Equal("slot", VectorCache.TextAfterLastSeparator("saves/42/slot"));
         Assert.Equal("slot", VectorCache.TextAfterLastSeparator("saves\\42\\slot"));
+        Assert.Equal("slot", VectorCache.TextAfterLastSeparator("saves/42\\slot"));
         Assert.Equal(string.Empty, VectorCache.TextAfterLastSeparator("saves/"));
         Assert.Equal("slot", VectorCache.TextAfterLastSeparator("slot"));
     }
