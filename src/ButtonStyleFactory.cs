@@ -47,8 +47,8 @@ internal static partial class ButtonStyleFactory
         BorderColor = new Color(0f, 0f, 0f, 0.7f);
         // Null means no background texture.
         BackgroundTexture = null;
-        AccentColor = new Color(255f, 184f, 28f);
-        HighlightColor = new Color(238f, 118f, 0f);
+        AccentColor = new Color(255f / 255f, 184f / 255f, 28f / 255f);
+        HighlightColor = new Color(238f / 255f, 118f / 255f, 0f);
         // Every style starts empty, so anything that reads one before setup gets null.
         TitleStyle = null;
         ErrorStyle = null;
