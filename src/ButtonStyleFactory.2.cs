@@ -8,6 +8,8 @@ internal static partial class ButtonStyleFactory
         // original font sizes until restart.
         if (IsInitialized)
         {
+            // The old texture is native memory that nothing else holds once ListItemStyle is rebuilt.
+            Object.Destroy(BackgroundTexture);
             BackgroundTexture = new Texture2D(5, 5);
             for (int y = 0; y < BackgroundTexture.height; y++)
             {

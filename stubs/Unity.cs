@@ -17,6 +17,8 @@ namespace UnityEngine
         public static Il2CppArrayBase<T> FindObjectsOfType<T>() where T : Object => new Il2CppArrayBase<T>(Live.OfType<T>().ToArray());
 
         public static T FindObjectOfType<T>() where T : Object => Live.OfType<T>().FirstOrDefault();
+
+        public static void Destroy(Object obj) => Live.Remove(obj);
     }
 
     public class GameObject : Object
