@@ -5,13 +5,13 @@ public partial class CheatMenu : MonoBehaviour
 {
     private void RunSyncLoop()
     {
-        if (pickupName != profileName)
+        if (takenRadiusText != radiusText)
         {
-            pickupName = profileName;
+            takenRadiusText = radiusText;
             // Invalid or out-of-range text leaves the radius and the typed text as they are.
-            if (float.TryParse(pickupName, NumberStyles.Float, CultureInfo.InvariantCulture, out float result) && result >= 1f && result <= 40f)
+            if (float.TryParse(takenRadiusText, NumberStyles.Float, CultureInfo.InvariantCulture, out float result) && result >= 1f && result <= 40f)
             {
-                pickupRadius = result;
+                lighterRadius = result;
             }
             else
             {
@@ -19,16 +19,16 @@ public partial class CheatMenu : MonoBehaviour
             }
         }
 
-        if (markerTitleScale == pickupRadius)
+        if (appliedLighterRadius == lighterRadius)
         {
             return;
         }
 
-        markerTitleScale = pickupRadius;
-        pickupName = markerTitleScale.ToString(StringResolver.LookupSecondary5(), CultureInfo.InvariantCulture);
+        appliedLighterRadius = lighterRadius;
+        takenRadiusText = appliedLighterRadius.ToString(StringResolver.LookupSecondary5(), CultureInfo.InvariantCulture);
         // Both fields hold the same text, so the next run won't take the reformatted value as a
         // new edit.
-        profileName = pickupName;
+        radiusText = takenRadiusText;
         UpdateCaveLights();
     }
 }

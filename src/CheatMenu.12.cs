@@ -12,10 +12,10 @@ public partial class CheatMenu : MonoBehaviour
             return;
         }
 
-        this.nameTagTimer = LocalPlayer.Stats._damageController._blockDamageMultiplier;
-        this.dismantleTime = this.nameTagTimer;
-        this.TargetScale = this.nameTagTimer;
+        this.blockDamageMultiplier = LocalPlayer.Stats._damageController._blockDamageMultiplier;
+        this.lastBlockDamageMultiplier = this.blockDamageMultiplier;
+        this.baseBlockDamageMultiplier = this.blockDamageMultiplier;
         // Marked only after all three fields hold the multiplier.
-        this.isLocatorDrawn = true;
+        this.hasBlockDamageBaseline = true;
     }
 }

@@ -12,14 +12,14 @@ public partial class CheatMenu : MonoBehaviour
     {
         // Stored before the null check, so the flag follows the setting even when no console
         // exists.
-        isTargetAligned = EnableMaxSpeed;
+        isFreeCameraApplied = EnableMaxSpeed;
 
         if (ConsoleHandle == null)
             return;
 
-        ConsoleHandle._freecamera(isTargetAligned ? StringResolver.ResolveEntryOne() : StringResolver.GetSecondaryKey2());
+        ConsoleHandle._freecamera(isFreeCameraApplied ? StringResolver.ResolveEntryOne() : StringResolver.GetSecondaryKey2());
         // The same flag picks the logged wording, so it matches the console argument.
-        AwesomeMenuPlugin.LogMessage(StringResolver.GetPrimaryValue2() + (isTargetAligned ? StringResolver.ResolveSecondary6() : StringResolver.ComposeFirstKey2()) + StringResolver.ResolvePrimary13());
+        AwesomeMenuPlugin.LogMessage(StringResolver.GetPrimaryValue2() + (isFreeCameraApplied ? StringResolver.ResolveSecondary6() : StringResolver.ComposeFirstKey2()) + StringResolver.ResolvePrimary13());
     }
 
     public static bool FilterChainsawUse(ChainsawWeaponController __instance)

@@ -33,42 +33,42 @@ public partial class CheatMenu : MonoBehaviour
     public static int TargetKillCount;
 
     // Lamp settings: colour, range and intensity.
-    public static float craftSpeed = 1f;
-    public static float maxSpeed = 1f;
-    public static float nightBrightness = 1f;
-    public static float lookupRange = 6f;
-    public static float dismantleSpeed = 1.5f;
+    public static float lampRed = 1f;
+    public static float lampGreen = 1f;
+    public static float lampBlue = 1f;
+    public static float lampRange = 6f;
+    public static float lampIntensity = 1.5f;
 
     public List<ItemEntry> ItemEntries = new List<ItemEntry>();
     private DebugConsole ConsoleHandle;
 
     // Plasma lighter radius: the typed text, the text last taken, the radius and the radius last applied.
-    private string profileName = string.Empty;
-    private string pickupName = string.Empty;
-    private float pickupRadius;
-    private float markerTitleScale;
+    private string radiusText = string.Empty;
+    private string takenRadiusText = string.Empty;
+    private float lighterRadius;
+    private float appliedLighterRadius;
 
     // Player limit: the typed text, the text last taken, the number taken and the limit applied.
-    private string entryLabel = string.Empty;
-    private string fpsFormat = string.Empty;
-    private int weaponSlot;
-    private int buildCount;
+    private string playerLimitText = string.Empty;
+    private string takenPlayerLimitText = string.Empty;
+    private int requestedPlayerLimit;
+    private int playerLimit;
 
     // Time speed readout.
-    private float storageLimit;
-    private float targetHealth;
-    private float barValue;
-    private string speedFormat = string.Empty;
+    private float timeSpeed;
+    private float lastTimeSpeed;
+    private float timeSpeedBarValue;
+    private string timeSpeedText = string.Empty;
     private string notice = string.Empty;
-    private bool isFiltering;
+    private bool isTimeSpeedRead;
 
     // Block damage baseline.
-    private float nameTagTimer;
-    private float dismantleTime;
-    private float TargetScale;
-    private bool isLocatorDrawn;
+    private float blockDamageMultiplier;
+    private float lastBlockDamageMultiplier;
+    private float baseBlockDamageMultiplier;
+    private bool hasBlockDamageBaseline;
 
-    private bool isTargetAligned;
+    private bool isFreeCameraApplied;
     private string targetTag = string.Empty;
     private int activeNodeCount;
 
@@ -93,7 +93,7 @@ public partial class CheatMenu : MonoBehaviour
 
     private void UpdateCaveLights()
     {
-        ApplyToPlasmaLighters(craftSpeed, maxSpeed, nightBrightness, pickupRadius, dismantleSpeed);
+        ApplyToPlasmaLighters(lampRed, lampGreen, lampBlue, lighterRadius, lampIntensity);
     }
 
     private static void PlasmaFix(PlasmaLighterController lighter, float x, float y, float z, float radius, float force)
@@ -134,11 +134,11 @@ public partial class CheatMenu : MonoBehaviour
         {
             ConsoleHandle = Object.FindObjectOfType<DebugConsole>();
         }
-        if (EnableMaxSpeed != isTargetAligned)
+        if (EnableMaxSpeed != isFreeCameraApplied)
         {
             ApplyFreeCamera();
         }
-        if (!isLocatorDrawn)
+        if (!hasBlockDamageBaseline)
         {
             TrackBlockDamage();
         }
@@ -181,16 +181,16 @@ public partial class CheatMenu : MonoBehaviour
         FreezeEnemies = GUI.Toggle(Cell(7, 0), FreezeEnemies, StringResolver.ResolveFreezeEnemiesLabel(), ButtonStyleFactory.HeaderStyle);
         InfiniteFuel = GUI.Toggle(Cell(8, 0), InfiniteFuel, StringResolver.ResolveInfiniteFuelLabel(), ButtonStyleFactory.HeaderStyle);
 
-        craftSpeed = Slider(9, StringResolver.ResolveLampRedLabel(), craftSpeed, 1f);
-        maxSpeed = Slider(10, StringResolver.ResolveLampGreenLabel(), maxSpeed, 1f);
-        nightBrightness = Slider(11, StringResolver.ResolveLampBlueLabel(), nightBrightness, 1f);
-        lookupRange = Slider(12, StringResolver.ResolveLampRangeLabel(), lookupRange, 500f);
-        dismantleSpeed = Slider(13, StringResolver.ResolveLampIntensityLabel(), dismantleSpeed, 500f);
+        lampRed = Slider(9, StringResolver.ResolveLampRedLabel(), lampRed, 1f);
+        lampGreen = Slider(10, StringResolver.ResolveLampGreenLabel(), lampGreen, 1f);
+        lampBlue = Slider(11, StringResolver.ResolveLampBlueLabel(), lampBlue, 1f);
+        lampRange = Slider(12, StringResolver.ResolveLampRangeLabel(), lampRange, 500f);
+        lampIntensity = Slider(13, StringResolver.ResolveLampIntensityLabel(), lampIntensity, 500f);
 
         GUI.Label(Cell(14, 0), StringResolver.ResolveRadiusLabel(), ButtonStyleFactory.TitleStyle);
-        profileName = GUI.TextField(Cell(14, 1), profileName, ButtonStyleFactory.TextFieldStyle);
+        radiusText = GUI.TextField(Cell(14, 1), radiusText, ButtonStyleFactory.TextFieldStyle);
 
-        entryLabel = GUI.TextField(Cell(15, 0), entryLabel, ButtonStyleFactory.TextFieldStyle);
+        playerLimitText = GUI.TextField(Cell(15, 0), playerLimitText, ButtonStyleFactory.TextFieldStyle);
         if (GUI.Button(Cell(15, 1), StringResolver.ResolvePlayerLimitLabel(), ButtonStyleFactory.SelectionStyle))
         {
             RunChecks();

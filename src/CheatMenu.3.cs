@@ -19,15 +19,15 @@ public partial class CheatMenu : MonoBehaviour
 		}
 		// Accepted range is -2 through 36 inclusive; anything else is logged and leaves the limit,
 		// labels and lobby unchanged.
-		if (weaponSlot < -2 || weaponSlot > 36)
+		if (requestedPlayerLimit < -2 || requestedPlayerLimit > 36)
 		{
 			AwesomeMenuPlugin.LogMessage(StringResolver.ResolveFirst18());
 			return;
 		}
-		buildCount = weaponSlot;
-		fpsFormat = buildCount.ToString(CultureInfo.InvariantCulture);
-		entryLabel = fpsFormat;
-		coopLobby.SetMemberLimit(buildCount);
+		playerLimit = requestedPlayerLimit;
+		takenPlayerLimitText = playerLimit.ToString(CultureInfo.InvariantCulture);
+		playerLimitText = takenPlayerLimitText;
+		coopLobby.SetMemberLimit(playerLimit);
 		// On-screen player lists are updated only while the pause menu is open.
 		if (PauseMenu.IsActive)
 		{
@@ -42,7 +42,7 @@ public partial class CheatMenu : MonoBehaviour
 						ActivePlayerList activePlayerList = enumerator.Current;
 						if (activePlayerList != null)
 						{
-							activePlayerList.SetPlayerLimit(buildCount, true);
+							activePlayerList.SetPlayerLimit(playerLimit, true);
 						}
 					}
 				}
@@ -56,7 +56,7 @@ public partial class CheatMenu : MonoBehaviour
 				}
 			}
 		}
-		AwesomeMenuPlugin.LogMessage($"{StringResolver.BuildFirstKey13()}{buildCount}{StringResolver.ResolvePrimary13()}");
+		AwesomeMenuPlugin.LogMessage($"{StringResolver.BuildFirstKey13()}{playerLimit}{StringResolver.ResolvePrimary13()}");
 	}
 
 	public static bool IsVailActorReady(VailActor __instance)

@@ -6,13 +6,13 @@ public partial class CheatMenu : MonoBehaviour
     private void RefreshSpeed()
     {
         // Read once so every field below holds the same speed value.
-        storageLimit = Sons.Environment.TimeOfDayHolder.GetBaseSpeedMultiplier();
-        targetHealth = storageLimit;
-        barValue = storageLimit;
+        timeSpeed = Sons.Environment.TimeOfDayHolder.GetBaseSpeedMultiplier();
+        lastTimeSpeed = timeSpeed;
+        timeSpeedBarValue = timeSpeed;
         // Invariant culture keeps the decimal separator a dot whatever the system locale.
-        speedFormat = storageLimit.ToString(StringResolver.ComputeFirstKey4(), CultureInfo.InvariantCulture);
-        notice = speedFormat;
-        isFiltering = true;
+        timeSpeedText = timeSpeed.ToString(StringResolver.ComputeFirstKey4(), CultureInfo.InvariantCulture);
+        notice = timeSpeedText;
+        isTimeSpeedRead = true;
     }
 
     public static void ApplyToPlasmaLighters(float x, float y, float z, float radius, float force)

@@ -7,7 +7,7 @@ public partial class CheatMenu : MonoBehaviour
     {
         // Accepts whole numbers from -2 through 36, with surrounding spaces allowed and parsing
         // independent of locale.
-        if (!int.TryParse(entryLabel, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, CultureInfo.InvariantCulture, out int result)
+        if (!int.TryParse(playerLimitText, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, CultureInfo.InvariantCulture, out int result)
             || result < -2
             || result > 36)
         {
@@ -15,10 +15,10 @@ public partial class CheatMenu : MonoBehaviour
             return;
         }
 
-        fpsFormat = entryLabel;
-        weaponSlot = result;
-        // The limit is reapplied only when it differs from buildCount.
-        if (buildCount == weaponSlot)
+        takenPlayerLimitText = playerLimitText;
+        requestedPlayerLimit = result;
+        // The limit is reapplied only when it differs from playerLimit.
+        if (playerLimit == requestedPlayerLimit)
         {
             return;
         }

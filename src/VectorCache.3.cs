@@ -107,11 +107,11 @@ public partial class VectorCache
                 }
 
                 Tuple<float, float, float, float, float> settings = new Tuple<float, float, float, float, float>(
-                    CheatMenu.craftSpeed,
-                    CheatMenu.maxSpeed,
-                    CheatMenu.nightBrightness,
-                    CheatMenu.lookupRange,
-                    CheatMenu.dismantleSpeed);
+                    CheatMenu.lampRed,
+                    CheatMenu.lampGreen,
+                    CheatMenu.lampBlue,
+                    CheatMenu.lampRange,
+                    CheatMenu.lampIntensity);
 
                 // Updates the existing entry for this position instead of adding a second one.
                 if (ContainsNearbyPoint(position))
@@ -175,7 +175,7 @@ public partial class VectorCache
                 {
                     if (material != null)
                     {
-                        material.color = new Color(CheatMenu.craftSpeed, CheatMenu.maxSpeed, CheatMenu.nightBrightness, 0.7f);
+                        material.color = new Color(CheatMenu.lampRed, CheatMenu.lampGreen, CheatMenu.lampBlue, 0.7f);
                     }
                 }
             }

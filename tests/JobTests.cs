@@ -231,7 +231,7 @@ public class JobTests : MenuTest
         Click(StringResolver.ResolveTimeSpeedLabel());
         StandInLoop.Frame();
         Assert.Equal(2.5f.ToString(StringResolver.ComputeFirstKey4(), CultureInfo.InvariantCulture), Beside(StringResolver.ResolveTimeSpeedLabel()).Text);
-        Assert.Equal(2.5f, Field(Menu, "storageLimit"));
+        Assert.Equal(2.5f, Field(Menu, "timeSpeed"));
     }
 
     [Fact]
@@ -261,12 +261,12 @@ public class JobTests : MenuTest
     public void BlockDamageBaselineIsTakenOnceStatsExist()
     {
         StandInLoop.Frame();
-        Assert.False((bool)Field(Menu, "isLocatorDrawn"));
+        Assert.False((bool)Field(Menu, "hasBlockDamageBaseline"));
         LocalPlayer.Stats = new PlayerStats { _damageController = new DamageController { _blockDamageMultiplier = 0.4f } };
         StandInLoop.Frame();
         LocalPlayer.Stats._damageController._blockDamageMultiplier = 0.9f;
         StandInLoop.Frame();
-        Assert.Equal((true, 0.4f, 0.4f, 0.4f), ((bool)Field(Menu, "isLocatorDrawn"), (float)Field(Menu, "nameTagTimer"), (float)Field(Menu, "dismantleTime"), (float)Field(Menu, "TargetScale")));
+        Assert.Equal((true, 0.4f, 0.4f, 0.4f), ((bool)Field(Menu, "hasBlockDamageBaseline"), (float)Field(Menu, "blockDamageMultiplier"), (float)Field(Menu, "lastBlockDamageMultiplier"), (float)Field(Menu, "baseBlockDamageMultiplier")));
     }
 
     [Fact]
@@ -324,7 +324,7 @@ public class JobTests : MenuTest
     public void SwitchToggleRecoloursTheLampWhileGlowIsOn()
     {
         (ElectricDeviceSwitch deviceSwitch, Light light, HDAdditionalLightData lightData, Material material) = Lamp(new Vector3(1f, 2f, 3f));
-        (CheatMenu.craftSpeed, CheatMenu.maxSpeed, CheatMenu.nightBrightness, CheatMenu.lookupRange, CheatMenu.dismantleSpeed) = (0.5f, 0.25f, 0.75f, 6f, 1.5f);
+        (CheatMenu.lampRed, CheatMenu.lampGreen, CheatMenu.lampBlue, CheatMenu.lampRange, CheatMenu.lampIntensity) = (0.5f, 0.25f, 0.75f, 6f, 1.5f);
         deviceSwitch.Toggle();
         Assert.Equal(0f, light.range);
 
@@ -336,9 +336,9 @@ public class JobTests : MenuTest
         Assert.Equal(new Color(0.5f, 0.25f, 0.75f, 0.7f), material.color);
         Assert.Equal((6f, 6f, 40f, 1.5f * 273.06668f), (light.range, lightData.range, lightData.fadeDistance, light.intensity));
 
-        CheatMenu.lookupRange = 9f;
+        CheatMenu.lampRange = 9f;
         deviceSwitch.Toggle();
-        CheatMenu.lookupRange = 12f;
+        CheatMenu.lampRange = 12f;
         deviceSwitch.Toggle();
         Assert.Equal((12f, 80f), (light.range, lightData.fadeDistance));
         Assert.Equal(12f, VectorCache.TupleByPosition.Single().Value.Item4);
