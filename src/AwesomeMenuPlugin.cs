@@ -22,10 +22,10 @@ public class AwesomeMenuPlugin : BasePlugin
         Harmony harmony = new Harmony(nameof(AwesomeMenuPlugin));
         Patch(harmony, typeof(CoopLobby), nameof(CoopLobby.IsWhitelisted), typeof(CheatMenu), nameof(CheatMenu.IsSteamIdListed), false);
         Patch(harmony, typeof(CoopLobby), nameof(CoopLobby.AddMember), typeof(CheatMenu), nameof(CheatMenu.RecordPlayer), false);
-        Patch(harmony, typeof(VailActor), nameof(VailActor.Update), typeof(CheatMenu), nameof(CheatMenu.IsVailActorReady), true);
-        Patch(harmony, typeof(ChainsawWeaponController), nameof(ChainsawWeaponController.DrainFuel), typeof(CheatMenu), nameof(CheatMenu.FilterChainsawUse), true);
-        Patch(harmony, typeof(HudGui), nameof(HudGui.Update), typeof(CheatMenu), nameof(CheatMenu.RunStateMachine), true);
-        Patch(harmony, typeof(PauseMenu), nameof(PauseMenu.Open), typeof(CheatMenu), nameof(CheatMenu.CheckIntegrity), true);
+        Patch(harmony, typeof(VailActor), nameof(VailActor.Update), typeof(CheatMenu), nameof(CheatMenu.ShouldUpdateActor), true);
+        Patch(harmony, typeof(ChainsawWeaponController), nameof(ChainsawWeaponController.DrainFuel), typeof(CheatMenu), nameof(CheatMenu.ShouldDrainChainsawFuel), true);
+        Patch(harmony, typeof(HudGui), nameof(HudGui.Update), typeof(CheatMenu), nameof(CheatMenu.ShouldUpdateHud), true);
+        Patch(harmony, typeof(PauseMenu), nameof(PauseMenu.Open), typeof(CheatMenu), nameof(CheatMenu.ShouldOpenPauseMenu), true);
         Patch(harmony, typeof(ElectricDeviceSwitch), nameof(ElectricDeviceSwitch.Toggle), typeof(CheatMenu), nameof(CheatMenu.RecolourSwitchLamps), false);
         Patch(harmony, typeof(ElectricDeviceSwitch), nameof(ElectricDeviceSwitch.Start), typeof(CheatMenu), nameof(CheatMenu.RestoreSwitchLamps), false);
         Patch(harmony, typeof(SaveGameManager), nameof(SaveGameManager.SaveGame), typeof(VectorCache), nameof(VectorCache.SavePositionSamples), false);

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class CheatMenu : MonoBehaviour
 {
-    private void RunSyncLoop()
+    private void SyncLighterRadius()
     {
         if (takenRadiusText != radiusText)
         {
@@ -29,6 +29,6 @@ public partial class CheatMenu : MonoBehaviour
         // Both fields hold the same text, so the next run won't take the reformatted value as a
         // new edit.
         radiusText = takenRadiusText;
-        UpdateCaveLights();
+        UpdatePlasmaLighters();
     }
 }

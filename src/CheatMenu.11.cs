@@ -6,10 +6,10 @@ public partial class CheatMenu : MonoBehaviour
 {
     private const InputState MenuInputState = (InputState)1;
 
-    private void ApplyInputStates2()
+    private void ApplyMenuInputState()
     {
-        EnableAutoTalk = EnableBuildHints;
-        if (!EnableBuildHints)
+        MenuHoldsInput = IsMenuOpen;
+        if (!IsMenuOpen)
         {
             InputSystem.SetState(MenuInputState, false);
             // The count only drops while the option is on.
@@ -17,8 +17,8 @@ public partial class CheatMenu : MonoBehaviour
         }
 
         InputSystem.SetState(MenuInputState, true);
-        int remaining = TargetKillCount - 1;
+        int remaining = MenuFramesLeft - 1;
         // Clamps at zero: a count of 0 stays 0, not -1.
-        TargetKillCount = remaining < 0 ? 0 : remaining;
+        MenuFramesLeft = remaining < 0 ? 0 : remaining;
     }
 }

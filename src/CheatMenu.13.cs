@@ -3,16 +3,16 @@ using UnityEngine;
 
 public partial class CheatMenu : MonoBehaviour
 {
-    public static bool CheckIntegrity()
+    public static bool ShouldOpenPauseMenu()
     {
-        return CheckState();
+        return IsPauseMenuAllowed();
     }
 
     private void ApplyFreeCamera()
     {
         // Stored before the null check, so the flag follows the setting even when no console
         // exists.
-        isFreeCameraApplied = EnableMaxSpeed;
+        isFreeCameraApplied = EnableFreeCamera;
 
         if (ConsoleHandle == null)
             return;
@@ -22,6 +22,6 @@ public partial class CheatMenu : MonoBehaviour
         AwesomeMenuPlugin.LogMessage(StringResolver.GetPrimaryValue2() + (isFreeCameraApplied ? StringResolver.ResolveSecondary6() : StringResolver.ComposeFirstKey2()) + StringResolver.ResolvePrimary13());
     }
 
-    public static bool FilterChainsawUse(ChainsawWeaponController __instance)
-        => ShouldDrainPower(__instance);
+    public static bool ShouldDrainChainsawFuel(ChainsawWeaponController __instance)
+        => IsFuelDrainAllowed(__instance);
 }

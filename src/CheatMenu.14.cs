@@ -20,17 +20,15 @@ public partial class CheatMenu : MonoBehaviour
     public static bool ShowCoordinates;
     public static bool EnableNpcEsp;
     public static bool ShowItemList;
-    // Free camera.
-    public static bool EnableMaxSpeed;
-    // The menu is open.
-    public static bool EnableBuildHints;
+    public static bool EnableFreeCamera;
+    public static bool IsMenuOpen;
     // The menu is open, as last applied; the pause menu stays shut meanwhile.
-    public static bool EnableAutoTalk;
+    public static bool MenuHoldsInput;
     // Lamps are recoloured when their switch is toggled.
-    public static bool EnableMarkerGlow;
+    public static bool RecolourLamps;
     public static bool FreezeEnemies;
     public static bool InfiniteFuel;
-    public static int TargetKillCount;
+    public static int MenuFramesLeft;
 
     // Lamp settings: colour, range and intensity.
     public static float lampRed = 1f;
@@ -85,18 +83,18 @@ public partial class CheatMenu : MonoBehaviour
 
     public static void RestoreSwitchLamps(ElectricDeviceSwitch __instance) => VectorCache.ApplySwitchLighting(__instance);
 
-    private static bool CheckState() => !EnableAutoTalk;
+    private static bool IsPauseMenuAllowed() => !MenuHoldsInput;
 
-    private static bool CheckActor(VailActor actor) => !FreezeEnemies;
+    private static bool IsActorAllowed(VailActor actor) => !FreezeEnemies;
 
-    private static bool ShouldDrainPower(ChainsawWeaponController chainsaw) => !InfiniteFuel;
+    private static bool IsFuelDrainAllowed(ChainsawWeaponController chainsaw) => !InfiniteFuel;
 
-    private void UpdateCaveLights()
+    private void UpdatePlasmaLighters()
     {
         ApplyToPlasmaLighters(lampRed, lampGreen, lampBlue, lighterRadius, lampIntensity);
     }
 
-    private static void PlasmaFix(PlasmaLighterController lighter, float x, float y, float z, float radius, float force)
+    private static void ApplyToPlasmaLighter(PlasmaLighterController lighter, float x, float y, float z, float radius, float force)
     {
         Light light = lighter._light;
         if (light == null)
@@ -110,7 +108,7 @@ public partial class CheatMenu : MonoBehaviour
 
     private void Start()
     {
-        // The same folder, prefix and extension as the files that ReleaseEntry deletes.
+        // The same folder, prefix and extension as the files that DeleteEntry removes.
         string prefix = Path.GetDirectoryName(Il2CppSystem.Reflection.Assembly.GetExecutingAssembly().Location).Replace('\\', '/') + StringResolver.ResolveFirst12();
         string extension = StringResolver.BuildSecondaryKey15();
         foreach (string file in Directory.GetFiles(System.IO.Path.GetDirectoryName(prefix)))
@@ -127,14 +125,14 @@ public partial class CheatMenu : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Insert))
         {
-            EnableBuildHints = !EnableBuildHints;
+            IsMenuOpen = !IsMenuOpen;
         }
-        ApplyInputStates2();
+        ApplyMenuInputState();
         if (ConsoleHandle == null)
         {
             ConsoleHandle = Object.FindObjectOfType<DebugConsole>();
         }
-        if (EnableMaxSpeed != isFreeCameraApplied)
+        if (EnableFreeCamera != isFreeCameraApplied)
         {
             ApplyFreeCamera();
         }
@@ -142,7 +140,7 @@ public partial class CheatMenu : MonoBehaviour
         {
             TrackBlockDamage();
         }
-        RunSyncLoop();
+        SyncLighterRadius();
     }
 
     private static Rect Cell(int row, int column, int columns = 2)
@@ -163,7 +161,7 @@ public partial class CheatMenu : MonoBehaviour
         {
             ButtonStyleFactory.BuildTexture();
         }
-        if (!EnableBuildHints)
+        if (!IsMenuOpen)
         {
             return;
         }
@@ -174,10 +172,10 @@ public partial class CheatMenu : MonoBehaviour
         ShowCoordinates = GUI.Toggle(Cell(0, 0), ShowCoordinates, StringResolver.ResolveCoordinatesLabel(), ButtonStyleFactory.HeaderStyle);
         EnableNpcEsp = GUI.Toggle(Cell(1, 0), EnableNpcEsp, StringResolver.ResolveNpcEspLabel(), ButtonStyleFactory.HeaderStyle);
         ShowItemList = GUI.Toggle(Cell(2, 0), ShowItemList, StringResolver.ResolveItemListLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableMaxSpeed = GUI.Toggle(Cell(3, 0), EnableMaxSpeed, StringResolver.ResolveFreeCameraLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableBuildHints = GUI.Toggle(Cell(4, 0), EnableBuildHints, StringResolver.ResolveMenuOpenLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableAutoTalk = GUI.Toggle(Cell(5, 0), EnableAutoTalk, StringResolver.ResolveAutoTalkLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableMarkerGlow = GUI.Toggle(Cell(6, 0), EnableMarkerGlow, StringResolver.ResolveMarkerGlowLabel(), ButtonStyleFactory.HeaderStyle);
+        EnableFreeCamera = GUI.Toggle(Cell(3, 0), EnableFreeCamera, StringResolver.ResolveFreeCameraLabel(), ButtonStyleFactory.HeaderStyle);
+        IsMenuOpen = GUI.Toggle(Cell(4, 0), IsMenuOpen, StringResolver.ResolveMenuOpenLabel(), ButtonStyleFactory.HeaderStyle);
+        MenuHoldsInput = GUI.Toggle(Cell(5, 0), MenuHoldsInput, StringResolver.ResolveMenuHoldsInputLabel(), ButtonStyleFactory.HeaderStyle);
+        RecolourLamps = GUI.Toggle(Cell(6, 0), RecolourLamps, StringResolver.ResolveRecolourLampsLabel(), ButtonStyleFactory.HeaderStyle);
         FreezeEnemies = GUI.Toggle(Cell(7, 0), FreezeEnemies, StringResolver.ResolveFreezeEnemiesLabel(), ButtonStyleFactory.HeaderStyle);
         InfiniteFuel = GUI.Toggle(Cell(8, 0), InfiniteFuel, StringResolver.ResolveInfiniteFuelLabel(), ButtonStyleFactory.HeaderStyle);
 
@@ -193,7 +191,7 @@ public partial class CheatMenu : MonoBehaviour
         playerLimitText = GUI.TextField(Cell(15, 0), playerLimitText, ButtonStyleFactory.TextFieldStyle);
         if (GUI.Button(Cell(15, 1), StringResolver.ResolvePlayerLimitLabel(), ButtonStyleFactory.SelectionStyle))
         {
-            RunChecks();
+            SubmitPlayerLimit();
         }
 
         string[] rainLabels = { StringResolver.ResolveLightRainLabel(), StringResolver.ResolveMediumRainLabel(), StringResolver.ResolveHeavyRainLabel() };
@@ -231,13 +229,13 @@ public partial class CheatMenu : MonoBehaviour
             }
         }
 
-        // Indexed, since ReleaseEntry removes from the list.
+        // Indexed, since DeleteEntry removes from the list.
         for (int index = 0; index < ItemEntries.Count; index++)
         {
             GUI.Label(Cell(row, 0), ItemEntries[index].LanguageCode, ButtonStyleFactory.TitleStyle);
             if (GUI.Button(Cell(row++, 1), StringResolver.ResolveDeleteLabel(), ButtonStyleFactory.SelectionStyle))
             {
-                ReleaseEntry(ItemEntries[index]);
+                DeleteEntry(ItemEntries[index]);
             }
         }
     }

@@ -59,9 +59,9 @@ public partial class CheatMenu : MonoBehaviour
 		AwesomeMenuPlugin.LogMessage($"{StringResolver.BuildFirstKey13()}{playerLimit}{StringResolver.ResolvePrimary13()}");
 	}
 
-	public static bool IsVailActorReady(VailActor __instance)
+	public static bool ShouldUpdateActor(VailActor __instance)
 	{
 		VailActor vailActor = __instance;
-		return CheckActor(vailActor);
+		return IsActorAllowed(vailActor);
 	}
 }

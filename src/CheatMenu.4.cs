@@ -29,7 +29,7 @@ public partial class CheatMenu : MonoBehaviour
 
         foreach (Sons.Item.PlasmaLighterController plasmaLighterController in plasma) //Cycle through them
         {
-            PlasmaFix(plasmaLighterController, x, y, z, radius, force); //fix plasma
+            ApplyToPlasmaLighter(plasmaLighterController, x, y, z, radius, force); //fix plasma
         }
     }
 }

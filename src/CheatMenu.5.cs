@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class CheatMenu : MonoBehaviour
 {
-    private void RunChecks()
+    private void SubmitPlayerLimit()
     {
         // Accepts whole numbers from -2 through 36, with surrounding spaces allowed and parsing
         // independent of locale.

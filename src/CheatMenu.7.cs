@@ -3,9 +3,9 @@ using UnityEngine;
 public partial class CheatMenu : MonoBehaviour
 {
     /// <summary>
-    /// Fails only with coordinates on, NPC ESP off, and item list or max speed on.
+    /// Fails only with coordinates on, NPC ESP off, and item list or free camera on.
     /// </summary>
-    public static bool RunStateMachine()
+    public static bool ShouldUpdateHud()
     {
         if (!ShowCoordinates)
             return true;
@@ -16,6 +16,6 @@ public partial class CheatMenu : MonoBehaviour
         if (ShowItemList)
             return false;
 
-        return !EnableMaxSpeed;
+        return !EnableFreeCamera;
     }
 }

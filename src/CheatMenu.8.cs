@@ -6,7 +6,7 @@ using Path = Il2CppSystem.IO.Path;
 
 public partial class CheatMenu : MonoBehaviour
 {
-    private void ReleaseEntry(ItemEntry entry)
+    private void DeleteEntry(ItemEntry entry)
     {
         for (var index = 0; index < ItemEntries.Count; index++)
         {

@@ -71,8 +71,8 @@ internal partial class StringResolver
 	public static string ResolveItemListLabel() => StringTable[973] ?? ResourceWorker.HandOff(DecodeSegment(973, 0, 0));
 	public static string ResolveFreeCameraLabel() => StringTable[974] ?? ResourceWorker.HandOff(DecodeSegment(974, 0, 0));
 	public static string ResolveMenuOpenLabel() => StringTable[975] ?? ResourceWorker.HandOff(DecodeSegment(975, 0, 0));
-	public static string ResolveAutoTalkLabel() => StringTable[976] ?? ResourceWorker.HandOff(DecodeSegment(976, 0, 0));
-	public static string ResolveMarkerGlowLabel() => StringTable[977] ?? ResourceWorker.HandOff(DecodeSegment(977, 0, 0));
+	public static string ResolveMenuHoldsInputLabel() => StringTable[976] ?? ResourceWorker.HandOff(DecodeSegment(976, 0, 0));
+	public static string ResolveRecolourLampsLabel() => StringTable[977] ?? ResourceWorker.HandOff(DecodeSegment(977, 0, 0));
 	public static string ResolveFreezeEnemiesLabel() => StringTable[978] ?? ResourceWorker.HandOff(DecodeSegment(978, 0, 0));
 	public static string ResolveInfiniteFuelLabel() => StringTable[979] ?? ResourceWorker.HandOff(DecodeSegment(979, 0, 0));
 	public static string ResolveLampRedLabel() => StringTable[980] ?? ResourceWorker.HandOff(DecodeSegment(980, 0, 0));

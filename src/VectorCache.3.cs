@@ -14,7 +14,7 @@ public partial class VectorCache
     /// </summary>
     public static void ApplySwitchVisuals(ElectricDeviceSwitch deviceSwitch)
     {
-        if (!CheatMenu.EnableMarkerGlow)
+        if (!CheatMenu.RecolourLamps)
         {
             return;
         }

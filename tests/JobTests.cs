@@ -45,7 +45,7 @@ public class JobTests : MenuTest
     [Fact]
     public void InsertOpensAndShutsTheMenu()
     {
-        CheatMenu.TargetKillCount = 2;
+        CheatMenu.MenuFramesLeft = 2;
         StandInLoop.Frame();
         Assert.Empty(GUI.Drawn);
         Assert.True(ButtonStyleFactory.IsInitialized);
@@ -57,7 +57,7 @@ public class JobTests : MenuTest
         Assert.True(InputSystem.States[(InputState)1]);
         StandInLoop.Frame();
         StandInLoop.Frame();
-        Assert.Equal(0, CheatMenu.TargetKillCount);
+        Assert.Equal(0, CheatMenu.MenuFramesLeft);
 
         StandInLoop.Frame(KeyCode.Insert);
         Assert.Empty(GUI.Drawn);
@@ -190,7 +190,7 @@ public class JobTests : MenuTest
     [InlineData(true, false, false, false, 1)]
     public void HudUpdatesFollowTheStateTable(bool coordinates, bool npcEsp, bool itemList, bool freeCamera, int updates)
     {
-        (CheatMenu.ShowCoordinates, CheatMenu.EnableNpcEsp, CheatMenu.ShowItemList, CheatMenu.EnableMaxSpeed) = (coordinates, npcEsp, itemList, freeCamera);
+        (CheatMenu.ShowCoordinates, CheatMenu.EnableNpcEsp, CheatMenu.ShowItemList, CheatMenu.EnableFreeCamera) = (coordinates, npcEsp, itemList, freeCamera);
         HudGui hud = new HudGui();
         hud.Update();
         Assert.Equal(updates, hud.Updates);
@@ -329,7 +329,7 @@ public class JobTests : MenuTest
         Assert.Equal(0f, light.range);
 
         StandInLoop.Frame(KeyCode.Insert);
-        Click(StringResolver.ResolveMarkerGlowLabel());
+        Click(StringResolver.ResolveRecolourLampsLabel());
         deviceSwitch.Toggle();
         Assert.Equal(new Color(0.5f, 0.25f, 0.75f, 1f), light.color);
         Assert.Equal(new Color(0.5f, 0.25f, 0.75f, 0.7f), lightData.color);

@@ -44,7 +44,7 @@ public abstract class MenuTest
         StandInLoop.Reset();
         foreach (FieldInfo flag in typeof(CheatMenu).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(bool)))
             flag.SetValue(null, false);
-        CheatMenu.TargetKillCount = 0;
+        CheatMenu.MenuFramesLeft = 0;
         CheatMenu.playerNames = null;
         VectorCache.TupleByPosition.Clear();
         VectorCache.FloatByPosition.Clear();
