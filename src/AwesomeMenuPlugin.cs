@@ -29,7 +29,7 @@ public class AwesomeMenuPlugin : BasePlugin
         Patch(harmony, typeof(ElectricDeviceSwitch), nameof(ElectricDeviceSwitch.Toggle), typeof(CheatMenu), nameof(CheatMenu.RecolourSwitchLamps), false);
         Patch(harmony, typeof(ElectricDeviceSwitch), nameof(ElectricDeviceSwitch.Start), typeof(CheatMenu), nameof(CheatMenu.RestoreSwitchLamps), false);
         Patch(harmony, typeof(SaveGameManager), nameof(SaveGameManager.SaveGame), typeof(VectorCache), nameof(VectorCache.SavePositionSamples), false);
-        Patch(harmony, typeof(SaveGameManager), nameof(SaveGameManager.LoadSave), typeof(VectorCache), nameof(VectorCache.ContainsPosition), false);
+        Patch(harmony, typeof(SaveGameManager), nameof(SaveGameManager.LoadSave), typeof(VectorCache), nameof(VectorCache.LoadPositionSamples), false);
     }
 
     private static void Patch(Harmony harmony, Type gameType, string gameMethod, Type patchType, string patchMethod, bool prefix)

@@ -114,13 +114,13 @@ public partial class VectorCache
                     CheatMenu.lampIntensity);
 
                 // Updates the existing entry for this position instead of adding a second one.
-                if (ContainsNearbyPoint(position))
+                if (HasLampSettingsNear(position))
                 {
                     UpdateNearbyEntry(position, settings);
                 }
                 else
                 {
-                    TupleByPosition.TryAdd(position, settings);
+                    LampSettingsByPosition.TryAdd(position, settings);
                 }
 
                 light.color = new Color(settings.Item1, settings.Item2, settings.Item3, 1f);
@@ -140,11 +140,11 @@ public partial class VectorCache
                     // The fade distance is stored only the first time a position is seen. Later
                     // calls therefore scale the original value rather than one that was already
                     // scaled.
-                    if (!IsPointNearby(position))
+                    if (!HasFadeDistanceNear(position))
                     {
-                        FloatByPosition.TryAdd(position, lightData.fadeDistance);
+                        FadeDistanceByPosition.TryAdd(position, lightData.fadeDistance);
                     }
-                    lightData.fadeDistance = FindValueNear(position) * (settings.Item4 / 6f);
+                    lightData.fadeDistance = FindFadeDistanceNear(position) * (settings.Item4 / 6f);
                 }
 
                 // The intensity setting is multiplied by a fixed factor; for example, 1.5 gives

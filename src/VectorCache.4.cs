@@ -7,9 +7,9 @@ public partial class VectorCache
 	/// <summary>
 	/// Scans every key in turn and stops at the first one inside the box.
 	/// </summary>
-	public static bool ContainsNearbyPoint(Vector3 point)
+	public static bool HasLampSettingsNear(Vector3 point)
 	{
-		if (TupleByPosition.Count <= 0)
+		if (LampSettingsByPosition.Count <= 0)
 		{
 			return false;
 		}
@@ -21,7 +21,7 @@ public partial class VectorCache
 		float maxZ = point.z + 0.01f;
 		float minZ = point.z - 0.01f;
 
-		foreach (KeyValuePair<Vector3, Tuple<float, float, float, float, float>> keyValuePair in TupleByPosition)
+		foreach (KeyValuePair<Vector3, Tuple<float, float, float, float, float>> keyValuePair in LampSettingsByPosition)
 		{
 			// Bounds are strict: for x = 1.0, only keys with 0.99 < x < 1.01 match, so exactly
 			// 0.01 away misses.

@@ -63,7 +63,7 @@ public partial class VectorCache
 		{
 			return;
 		}
-		if (!ContainsNearbyPoint(position))
+		if (!HasLampSettingsNear(position))
 		{
 			return;
 		}
@@ -113,13 +113,13 @@ public partial class VectorCache
 				{
 					// Records the fixture's fade distance before it is first overwritten, so that
 					// later scaling starts from the recorded value.
-					if (!IsPointNearby(position))
+					if (!HasFadeDistanceNear(position))
 					{
-						FloatByPosition.TryAdd(position, lightData.fadeDistance);
+						FadeDistanceByPosition.TryAdd(position, lightData.fadeDistance);
 					}
 					// Fade distance scales with range relative to 6. For example, a range of 9
 					// gives 1.5 times the recorded fade distance.
-					lightData.fadeDistance = FindValueNear(position) * (sample.Item4 / 6f);
+					lightData.fadeDistance = FindFadeDistanceNear(position) * (sample.Item4 / 6f);
 				}
 				light.intensity = sample.Item5 * 273.06668f;
 			}

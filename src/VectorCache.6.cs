@@ -4,10 +4,10 @@ using UnityEngine;
 
 public partial class VectorCache
 {
-    public static float FindValueNear(Vector3 position)
+    public static float FindFadeDistanceNear(Vector3 position)
     {
         // An empty table gives -1, the same as no match.
-        if (FloatByPosition.Count <= 0)
+        if (FadeDistanceByPosition.Count <= 0)
             return -1.0f;
 
         float maxX = position.x + .01f;
@@ -17,7 +17,7 @@ public partial class VectorCache
         float maxZ = position.z + .01f;
         float minZ = position.z - .01f;
 
-        foreach (KeyValuePair<Vector3, float> entry in FloatByPosition)
+        foreach (KeyValuePair<Vector3, float> entry in FadeDistanceByPosition)
         {
             // Bounds are strict, so a key exactly 0.01 off on any axis misses; the first match in
             // enumeration order wins, not the nearest.

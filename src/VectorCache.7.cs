@@ -8,7 +8,7 @@ using UnityEngine;
 public partial class VectorCache
 {
     /// <summary>
-    /// Writes one line per non-null entry in TupleByPosition: three position coordinates, then the
+    /// Writes one line per non-null entry in LampSettingsByPosition: three position coordinates, then the
     /// five tuple values. Nothing happens when source or context is null.
     /// </summary>
     public static void SavePositionSamples(string source, string context, string label, bool enabled)
@@ -39,9 +39,9 @@ public partial class VectorCache
             string content = StringResolver.ResolveSecondEntry16();
             int count = 0;
 
-            if (TupleByPosition.Count > 0)
+            if (LampSettingsByPosition.Count > 0)
             {
-                foreach (KeyValuePair<Vector3, Tuple<float, float, float, float, float>> pair in TupleByPosition)
+                foreach (KeyValuePair<Vector3, Tuple<float, float, float, float, float>> pair in LampSettingsByPosition)
                 {
                     if (pair.Value != null)
                     {

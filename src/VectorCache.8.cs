@@ -7,10 +7,10 @@ using UnityEngine;
 
 public partial class VectorCache {
     /// <summary>
-    /// Loads the per-save file into TupleByPosition. A null path or ltype returns before the clear,
+    /// Loads the per-save file into LampSettingsByPosition. A null path or ltype returns before the clear,
     /// so earlier entries stay.
     /// </summary>
-    public static void ContainsPosition(string path, string ltype, SaveGameType saveGameType) {
+    public static void LoadPositionSamples(string path, string ltype, SaveGameType saveGameType) {
         if (path == null) {
             return;
         }
@@ -19,7 +19,7 @@ public partial class VectorCache {
         }
         // Cleared before any file check, so a save without a file starts empty instead of keeping
         // the previous save's points.
-        TupleByPosition.Clear();
+        LampSettingsByPosition.Clear();
         string type = TextAfterLastSeparator(path);
         string name = ExtractBetween(path);
         string folder = string.Concat(Il2CppSystem.IO.Path.GetDirectoryName(Il2CppSystem.Reflection.Assembly.GetExecutingAssembly().Location).Replace('\\', '/'), StringResolver.ResolveFirstString22());
@@ -75,10 +75,10 @@ public partial class VectorCache {
                     && float.TryParse(parts[7], NumberStyles.Float, CultureInfo.InvariantCulture, out float fifth) && fifth >= 0f && fifth <= 500f) {
                     Vector3 position = new Vector3(x, y, z);
                     Tuple<float, float, float, float, float> values = new Tuple<float, float, float, float, float>(first, second, third, fourth, fifth);
-                    if (ContainsNearbyPoint(position)) {
+                    if (HasLampSettingsNear(position)) {
                         UpdateNearbyEntry(position, values);
                     } else {
-                        TupleByPosition.TryAdd(position, values);
+                        LampSettingsByPosition.TryAdd(position, values);
                     }
                     // Counts accepted lines, whether merged or added, so it can exceed the number
                     // of stored entries.

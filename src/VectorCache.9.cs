@@ -2,18 +2,18 @@ using System;
 
 public partial class VectorCache
 {
-    public static string TextAfterLastSeparator(string A_0)
+    public static string TextAfterLastSeparator(string text)
     {
-        if (string.IsNullOrEmpty(A_0))
+        if (string.IsNullOrEmpty(text))
         {
-            return ResourceWorker.HandOff(A_0);
+            return ResourceWorker.HandOff(text);
         }
-        int index = A_0.LastIndexOfAny(new[] { '/', '\\' });
+        int index = text.LastIndexOfAny(new[] { '/', '\\' });
         if (index < 0)
         {
-            return ResourceWorker.HandOff(A_0);
+            return ResourceWorker.HandOff(text);
         }
         // A trailing separator makes index + 1 equal Length, so "dir/" returns an empty string.
-        return A_0.Substring(index + 1);
+        return text.Substring(index + 1);
     }
 }

@@ -6,13 +6,13 @@ using UnityEngine;
 [EditorBrowsable(EditorBrowsableState.Never)]
 public partial class VectorCache
 {
-	public static Dictionary<Vector3, float> FloatByPosition = new Dictionary<Vector3, float>();
+	public static Dictionary<Vector3, float> FadeDistanceByPosition = new Dictionary<Vector3, float>();
 
-	public static Dictionary<Vector3, Tuple<float, float, float, float, float>> TupleByPosition = new Dictionary<Vector3, Tuple<float, float, float, float, float>>();
+	public static Dictionary<Vector3, Tuple<float, float, float, float, float>> LampSettingsByPosition = new Dictionary<Vector3, Tuple<float, float, float, float, float>>();
 
-	public static bool IsPointNearby(Vector3 position)
+	public static bool HasFadeDistanceNear(Vector3 position)
 	{
-		if (FloatByPosition.Count <= 0)
+		if (FadeDistanceByPosition.Count <= 0)
 		{
 			return false;
 		}
@@ -22,8 +22,8 @@ public partial class VectorCache
 		float minY = position.y - 0.01f;
 		float maxZ = position.z + 0.01f;
 		float minZ = position.z - 0.01f;
-		// Only FloatByPosition keys are searched; TupleByPosition plays no part here.
-		foreach (KeyValuePair<Vector3, float> current in FloatByPosition)
+		// Only FadeDistanceByPosition keys are searched; LampSettingsByPosition plays no part here.
+		foreach (KeyValuePair<Vector3, float> current in FadeDistanceByPosition)
 		{
 			// Comparisons are strict, so a key exactly 0.01 away on any axis is not nearby.
 			if (current.Key.x < maxX && current.Key.x > minX && current.Key.y < maxY && current.Key.y > minY && current.Key.z < maxZ && current.Key.z > minZ)

@@ -341,7 +341,7 @@ public class JobTests : MenuTest
         CheatMenu.lampRange = 12f;
         deviceSwitch.Toggle();
         Assert.Equal((12f, 80f), (light.range, lightData.fadeDistance));
-        Assert.Equal(12f, VectorCache.TupleByPosition.Single().Value.Item4);
+        Assert.Equal(12f, VectorCache.LampSettingsByPosition.Single().Value.Item4);
     }
 
     [Fact]
@@ -349,7 +349,7 @@ public class JobTests : MenuTest
     {
         (ElectricDeviceSwitch _, Light light, HDAdditionalLightData lightData, Material material) = Lamp(new Vector3(1f, 2f, 3f));
         (ElectricDeviceSwitch _, Light unsampled, HDAdditionalLightData _, Material _) = Lamp(new Vector3(5f, 2f, 3f));
-        VectorCache.TupleByPosition[new Vector3(1.005f, 2f, 3f)] = System.Tuple.Create(0.2f, 0.4f, 0.6f, 9f, 2f);
+        VectorCache.LampSettingsByPosition[new Vector3(1.005f, 2f, 3f)] = System.Tuple.Create(0.2f, 0.4f, 0.6f, 9f, 2f);
         StandInLoop.Frame();
         Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 1f), light.color);
         Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 0.7f), material.color);
@@ -370,8 +370,8 @@ public class JobTests : MenuTest
     public void SavingWritesTheSamplesFile()
     {
         (string source, string file) = SavePaths(nameof(SavingWritesTheSamplesFile), false);
-        VectorCache.TupleByPosition[new Vector3(1.5f, 2f, 3f)] = System.Tuple.Create(0.5f, 1f, 0f, 6f, 1.5f);
-        VectorCache.TupleByPosition[new Vector3(4f, 5f, 6f)] = null;
+        VectorCache.LampSettingsByPosition[new Vector3(1.5f, 2f, 3f)] = System.Tuple.Create(0.5f, 1f, 0f, 6f, 1.5f);
+        VectorCache.LampSettingsByPosition[new Vector3(4f, 5f, 6f)] = null;
         string separator = StringResolver.ResolveLabel3();
         try
         {
@@ -392,7 +392,7 @@ public class JobTests : MenuTest
     {
         (string source, string file) = SavePaths(nameof(LoadingReadsAHandMadeFileAndMovesTheLegacyName), false);
         (string _, string legacy) = SavePaths(nameof(LoadingReadsAHandMadeFileAndMovesTheLegacyName), true);
-        VectorCache.TupleByPosition[new Vector3(9f, 9f, 9f)] = System.Tuple.Create(1f, 1f, 1f, 6f, 1f);
+        VectorCache.LampSettingsByPosition[new Vector3(9f, 9f, 9f)] = System.Tuple.Create(1f, 1f, 1f, 6f, 1f);
         Directory.CreateDirectory(Path.GetDirectoryName(legacy));
         File.WriteAllLines(legacy, new[] { "1;2;3;0.5;0.25;1;9;2", "1;2;3;1.5;0.25;1;9;2", "4;5;6;0.5;0.25;1;501;2", "4;5", string.Empty, "x;5;6;0.5;0.25;1;9;2", "1.001;2;3;;0;0;0;12;3" });
         try
@@ -400,8 +400,8 @@ public class JobTests : MenuTest
             SaveGameManager.LoadSave(source, nameof(SaveGameType), SaveGameType.SinglePlayer);
             Assert.False(File.Exists(legacy));
             Assert.True(File.Exists(file));
-            Assert.Equal(new Vector3(1f, 2f, 3f), VectorCache.TupleByPosition.Single().Key);
-            Assert.Equal(System.Tuple.Create(0f, 0f, 0f, 12f, 3f), VectorCache.TupleByPosition.Single().Value);
+            Assert.Equal(new Vector3(1f, 2f, 3f), VectorCache.LampSettingsByPosition.Single().Key);
+            Assert.Equal(System.Tuple.Create(0f, 0f, 0f, 12f, 3f), VectorCache.LampSettingsByPosition.Single().Value);
             Assert.Equal(1, LogCount(2 + StringResolver.ResolveFirstLabel2() + file));
         }
         finally

@@ -38,29 +38,29 @@ public class RuleTests
     [Fact]
     public void VectorCacheNearbyRules()
     {
-        VectorCache.TupleByPosition.Clear();
-        VectorCache.FloatByPosition.Clear();
+        VectorCache.LampSettingsByPosition.Clear();
+        VectorCache.FadeDistanceByPosition.Clear();
         Vector3 point = new Vector3(1f, 2f, 3f);
-        Assert.False(VectorCache.ContainsNearbyPoint(point));
-        Assert.False(VectorCache.IsPointNearby(point));
-        Assert.Equal(-1f, VectorCache.FindValueNear(point));
+        Assert.False(VectorCache.HasLampSettingsNear(point));
+        Assert.False(VectorCache.HasFadeDistanceNear(point));
+        Assert.Equal(-1f, VectorCache.FindFadeDistanceNear(point));
         Assert.Null(VectorCache.FindSample(point));
 
         var first = System.Tuple.Create(1f, 1f, 1f, 6f, 1f);
         var second = System.Tuple.Create(0f, 0f, 0f, 9f, 2f);
-        VectorCache.TupleByPosition[point] = first;
-        VectorCache.FloatByPosition[point] = 40f;
+        VectorCache.LampSettingsByPosition[point] = first;
+        VectorCache.FadeDistanceByPosition[point] = 40f;
         Vector3 near = new Vector3(1.005f, 1.995f, 3.005f), off = new Vector3(1f, 2f, 3.02f);
-        Assert.True(VectorCache.ContainsNearbyPoint(near));
-        Assert.False(VectorCache.ContainsNearbyPoint(off));
-        Assert.True(VectorCache.IsPointNearby(near));
-        Assert.Equal(-1f, VectorCache.FindValueNear(off));
-        Assert.Equal(40f, VectorCache.FindValueNear(near));
+        Assert.True(VectorCache.HasLampSettingsNear(near));
+        Assert.False(VectorCache.HasLampSettingsNear(off));
+        Assert.True(VectorCache.HasFadeDistanceNear(near));
+        Assert.Equal(-1f, VectorCache.FindFadeDistanceNear(off));
+        Assert.Equal(40f, VectorCache.FindFadeDistanceNear(near));
         Assert.Same(first, VectorCache.FindSample(near));
         VectorCache.UpdateNearbyEntry(off, second);
-        Assert.Same(first, VectorCache.TupleByPosition[point]);
+        Assert.Same(first, VectorCache.LampSettingsByPosition[point]);
         VectorCache.UpdateNearbyEntry(near, second);
-        Assert.Same(second, VectorCache.TupleByPosition[point]);
-        Assert.Single(VectorCache.TupleByPosition);
+        Assert.Same(second, VectorCache.LampSettingsByPosition[point]);
+        Assert.Single(VectorCache.LampSettingsByPosition);
     }
 }

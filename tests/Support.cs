@@ -46,8 +46,8 @@ public abstract class MenuTest
             flag.SetValue(null, false);
         CheatMenu.MenuFramesLeft = 0;
         CheatMenu.playerNames = null;
-        VectorCache.TupleByPosition.Clear();
-        VectorCache.FloatByPosition.Clear();
+        VectorCache.LampSettingsByPosition.Clear();
+        VectorCache.FadeDistanceByPosition.Clear();
         CoopLobbyManager.Active = null;
         CoopKick.Kicked.Clear();
         SingletonBehaviour<MultiplayerPlayerRoles>._instance = null;
