@@ -9,7 +9,7 @@ internal static partial class ButtonStyleFactory
     public static float PanelWidth;
     public static float PanelHeight;
     public static Texture2D BackgroundTexture;
-    public static Color BorderColor;
+    public static Color BackgroundColor;
     public static bool IsInitialized;
     public static GUIStyle TitleStyle;
     public static GUIStyle HintStyle;
@@ -22,29 +22,29 @@ internal static partial class ButtonStyleFactory
     public static GUIStyle LabelStyle;
     public static GUIStyle TooltipStyle;
     public static GUIStyle BoxStyle2;
-    public static GUIStyle HeaderStyle;
+    public static GUIStyle ToggleStyle;
     public static GUIStyle DropdownStyle;
     public static GUIStyle SelectionStyle;
     public static GUIStyle ItemStyle;
-    public static GUIStyle ListItemStyle;
-    public static int ItemSpacing;
+    public static GUIStyle BackgroundStyle;
+    public static int MediumFontSize;
     public static Color AccentColor;
-    public static int BorderWidth;
-    public static int Indent;
+    public static int LargeFontSize;
+    public static int SmallFontSize;
     public static Color HighlightColor;
 
     static ButtonStyleFactory()
     {
         // Stays false until the styles below have been filled in.
         IsInitialized = false;
-        ItemSpacing = 18;
-        Indent = 16;
+        MediumFontSize = 18;
+        SmallFontSize = 16;
         Margin = 20;
-        BorderWidth = 24;
+        LargeFontSize = 24;
         PanelWidth = 190f;
         PanelHeight = 40f;
         // Black at 70% opacity.
-        BorderColor = new Color(0f, 0f, 0f, 0.7f);
+        BackgroundColor = new Color(0f, 0f, 0f, 0.7f);
         // Null means no background texture.
         BackgroundTexture = null;
         AccentColor = new Color(255f / 255f, 184f / 255f, 28f / 255f);
@@ -63,7 +63,7 @@ internal static partial class ButtonStyleFactory
         TooltipStyle = null;
         ItemStyle = null;
         BoxStyle2 = null;
-        ListItemStyle = null;
-        HeaderStyle = null;
+        BackgroundStyle = null;
+        ToggleStyle = null;
     }
 }

@@ -167,17 +167,17 @@ public partial class CheatMenu : MonoBehaviour
         }
 
         int rows = 20 + (playerNames?.Count ?? 0) + ItemEntries.Count;
-        GUI.Box(new Rect(ButtonStyleFactory.Margin, ButtonStyleFactory.Margin, 2f * ButtonStyleFactory.PanelWidth, rows * ButtonStyleFactory.PanelHeight), StringResolver.ResolveMenuTitle(), ButtonStyleFactory.ListItemStyle);
+        GUI.Box(new Rect(ButtonStyleFactory.Margin, ButtonStyleFactory.Margin, 2f * ButtonStyleFactory.PanelWidth, rows * ButtonStyleFactory.PanelHeight), StringResolver.ResolveMenuTitle(), ButtonStyleFactory.BackgroundStyle);
 
-        ShowCoordinates = GUI.Toggle(Cell(0, 0), ShowCoordinates, StringResolver.ResolveCoordinatesLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableNpcEsp = GUI.Toggle(Cell(1, 0), EnableNpcEsp, StringResolver.ResolveNpcEspLabel(), ButtonStyleFactory.HeaderStyle);
-        ShowItemList = GUI.Toggle(Cell(2, 0), ShowItemList, StringResolver.ResolveItemListLabel(), ButtonStyleFactory.HeaderStyle);
-        EnableFreeCamera = GUI.Toggle(Cell(3, 0), EnableFreeCamera, StringResolver.ResolveFreeCameraLabel(), ButtonStyleFactory.HeaderStyle);
-        IsMenuOpen = GUI.Toggle(Cell(4, 0), IsMenuOpen, StringResolver.ResolveMenuOpenLabel(), ButtonStyleFactory.HeaderStyle);
-        MenuHoldsInput = GUI.Toggle(Cell(5, 0), MenuHoldsInput, StringResolver.ResolveMenuHoldsInputLabel(), ButtonStyleFactory.HeaderStyle);
-        RecolourLamps = GUI.Toggle(Cell(6, 0), RecolourLamps, StringResolver.ResolveRecolourLampsLabel(), ButtonStyleFactory.HeaderStyle);
-        FreezeEnemies = GUI.Toggle(Cell(7, 0), FreezeEnemies, StringResolver.ResolveFreezeEnemiesLabel(), ButtonStyleFactory.HeaderStyle);
-        InfiniteFuel = GUI.Toggle(Cell(8, 0), InfiniteFuel, StringResolver.ResolveInfiniteFuelLabel(), ButtonStyleFactory.HeaderStyle);
+        ShowCoordinates = GUI.Toggle(Cell(0, 0), ShowCoordinates, StringResolver.ResolveCoordinatesLabel(), ButtonStyleFactory.ToggleStyle);
+        EnableNpcEsp = GUI.Toggle(Cell(1, 0), EnableNpcEsp, StringResolver.ResolveNpcEspLabel(), ButtonStyleFactory.ToggleStyle);
+        ShowItemList = GUI.Toggle(Cell(2, 0), ShowItemList, StringResolver.ResolveItemListLabel(), ButtonStyleFactory.ToggleStyle);
+        EnableFreeCamera = GUI.Toggle(Cell(3, 0), EnableFreeCamera, StringResolver.ResolveFreeCameraLabel(), ButtonStyleFactory.ToggleStyle);
+        IsMenuOpen = GUI.Toggle(Cell(4, 0), IsMenuOpen, StringResolver.ResolveMenuOpenLabel(), ButtonStyleFactory.ToggleStyle);
+        MenuHoldsInput = GUI.Toggle(Cell(5, 0), MenuHoldsInput, StringResolver.ResolveMenuHoldsInputLabel(), ButtonStyleFactory.ToggleStyle);
+        RecolourLamps = GUI.Toggle(Cell(6, 0), RecolourLamps, StringResolver.ResolveRecolourLampsLabel(), ButtonStyleFactory.ToggleStyle);
+        FreezeEnemies = GUI.Toggle(Cell(7, 0), FreezeEnemies, StringResolver.ResolveFreezeEnemiesLabel(), ButtonStyleFactory.ToggleStyle);
+        InfiniteFuel = GUI.Toggle(Cell(8, 0), InfiniteFuel, StringResolver.ResolveInfiniteFuelLabel(), ButtonStyleFactory.ToggleStyle);
 
         lampRed = Slider(9, StringResolver.ResolveLampRedLabel(), lampRed, 1f);
         lampGreen = Slider(10, StringResolver.ResolveLampGreenLabel(), lampGreen, 1f);
