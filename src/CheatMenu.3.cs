@@ -31,10 +31,10 @@ public partial class CheatMenu : MonoBehaviour
 		// On-screen player lists are updated only while the pause menu is open.
 		if (PauseMenu.IsActive)
 		{
-			Il2CppArrayBase<ActivePlayerList> il2CppArrayBase = UnityEngine.Object.FindObjectsOfType<ActivePlayerList>();
-			if (!(il2CppArrayBase is null))
+			Il2CppArrayBase<ActivePlayerList> playerLists = UnityEngine.Object.FindObjectsOfType<ActivePlayerList>();
+			if (!(playerLists is null))
 			{
-				IEnumerator<ActivePlayerList> enumerator = il2CppArrayBase.GetEnumerator();
+				IEnumerator<ActivePlayerList> enumerator = playerLists.GetEnumerator();
 				try
 				{
 					while (enumerator.MoveNext())
@@ -61,7 +61,6 @@ public partial class CheatMenu : MonoBehaviour
 
 	public static bool ShouldUpdateActor(VailActor __instance)
 	{
-		VailActor vailActor = __instance;
-		return IsActorAllowed(vailActor);
+		return IsActorAllowed(__instance);
 	}
 }

@@ -68,7 +68,7 @@ public partial class VectorCache
 			return;
 		}
 		Tuple<float, float, float, float, float> sample = FindSample(position);
-		if ((object)sample == null)
+		if (sample == null)
 		{
 			return;
 		}
@@ -131,7 +131,7 @@ public partial class VectorCache
 					continue;
 				}
 				Il2CppReferenceArray<Material> materials = renderer.materials;
-				if ((object)materials == null)
+				if (materials == null)
 				{
 					continue;
 				}
@@ -153,7 +153,7 @@ public partial class VectorCache
 				}
 				finally
 				{
-					if ((object)enumerator != null)
+					if (enumerator != null)
 					{
 						ResourceWorker.DisposeItem(enumerator);
 					}
