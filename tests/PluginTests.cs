@@ -20,9 +20,9 @@ using UnityEngine;
 using UnityEngine.Rendering.HighDefinition;
 using Xunit;
 
-public class JobTests : MenuTest
+public class PluginTests : MenuTest
 {
-    public JobTests(PluginFixture fixture) : base(fixture) { }
+    public PluginTests(PluginFixture fixture) : base(fixture) { }
 
     [Fact]
     public void LoadAddsOneMenuPatchesTheGameAndLogs()
